@@ -54,6 +54,8 @@ public static class Player
 			Repair ();
 	}
 
+	// Title1 starts below scale 1, so that its loop to 1 shows. The ad ids are placeholders that
+	// the scene would set.
 	static void Menu ()
 	{
 		GameObject.Find ("Title1").transform.localScale = new Vector3 (0.9f, 0.9f, 1);
@@ -65,7 +67,7 @@ public static class Player
 		Make ("BgSound").AddComponent<BgSoundController> ();
 	}
 
-	// Boat2 stands on show and Boat1 waits above it.
+	// Boat2 stands on show and Boat1 waits above it; Title starts below scale 1, as in the menu.
 	static void Selection ()
 	{
 		GameObject.Find ("Title").transform.localScale = new Vector3 (0.9f, 0.9f, 1);
