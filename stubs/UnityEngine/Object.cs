@@ -112,12 +112,12 @@ namespace UnityEngine
 			Engine.Resume (this, routine);
 		}
 
-		// Calls the script's method of that name, private ones and those of base scripts included,
+		// Calls the script's method of that name, private, static and base scripts' ones included,
 		// as Unity does for its messages. An exception is printed and the caller goes on.
 		internal bool Call (string method, params object[] args)
 		{
 			for (Type t = GetType (); t != typeof (MonoBehaviour); t = t.BaseType) {
-				MethodInfo m = t.GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				MethodInfo m = t.GetMethod (method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
 				if (m == null)
 					continue;
 				try {
