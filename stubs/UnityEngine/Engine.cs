@@ -12,7 +12,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		public const float deltaTime = 1f / 60;
-		public static double time;
+		internal static double time;
 		// The player builds a level's objects here when it loads.
 		public static Action<int> loader;
 		internal static List<Object> doomed = new List<Object> ();
