@@ -143,8 +143,8 @@ public static class Player
 			return;
 		if (words[0] == "click") {
 			Input.mousePosition = obj.transform.position;
-			Send (obj, "OnMouseDown");
-			Send (obj, "OnMouseUp");
+			obj.Broadcast ("OnMouseDown");
+			obj.Broadcast ("OnMouseUp");
 		} else if (words[0] == "drag")
 			Drag (obj, new Vector3 (Number (words[2]), Number (words[3]), 0));
 		else if (words[0] == "send")
@@ -159,19 +159,19 @@ public static class Player
 	static void Drag (GameObject obj, Vector3 point)
 	{
 		Input.mousePosition = obj.transform.position;
-		Send (obj, "OnMouseDown");
+		obj.Broadcast ("OnMouseDown");
 		Engine.Frame ();
 		Input.mousePosition = point;
-		Send (obj, "OnMouseDrag");
+		obj.Broadcast ("OnMouseDrag");
 		Engine.Frame ();
-		Send (obj, "OnMouseUp");
+		obj.Broadcast ("OnMouseUp");
 	}
 
 	// The physics' part: the other object's collider enters this one.
 	static void Trigger (GameObject obj, GameObject other)
 	{
 		if (other != null)
-			Send (obj, "OnTriggerEnter2D", other.GetComponent<Collider2D> () ?? other.AddComponent<BoxCollider2D> ());
+			obj.Broadcast ("OnTriggerEnter2D", other.GetComponent<Collider2D> () ?? other.AddComponent<BoxCollider2D> ());
 	}
 
 	static void Show (GameObject obj)
@@ -186,12 +186,6 @@ public static class Player
 	{
 		string name = script.GetType ().Name;
 		return script is tk2dButton ? name + (script.enabled ? "(enabled)" : "(disabled)") : name;
-	}
-
-	static void Send (GameObject obj, string message, params object[] args)
-	{
-		foreach (MonoBehaviour script in obj.Scripts ())
-			script.Call (message, args);
 	}
 
 	static GameObject Named (string name)

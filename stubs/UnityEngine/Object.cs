@@ -77,11 +77,17 @@ namespace UnityEngine
 
 		public void SendMessage (string methodName)
 		{
+			if (!Broadcast (methodName))
+				Console.WriteLine ("SendMessage " + methodName + " has no receiver!");
+		}
+
+		// Calls the method on every script of the object; true if one had it.
+		internal bool Broadcast (string method, params object[] args)
+		{
 			bool received = false;
 			foreach (MonoBehaviour script in Scripts ())
-				received |= script.Call (methodName);
-			if (!received)
-				Console.WriteLine ("SendMessage " + methodName + " has no receiver!");
+				received |= script.Call (method, args);
+			return received;
 		}
 
 		internal List<MonoBehaviour> Scripts ()
