@@ -28,6 +28,13 @@ public class Repair_Scene : MonoBehaviour {
 		GameManager.Instance.check10 = false;
 		GameManager.Instance.check12 = false;
 		GameManager.Instance.check6 = false;
+		GameManager.Instance.check2 = false;
+		GameManager.Instance.check3 = false;
+		GameManager.Instance.check5 = false;
+		GameManager.Instance.check7 = false;
+		GameManager.Instance.check9 = false;
+		GameManager.Instance.check11 = false;
+		GameManager.Instance.check13 = false;
 
 		GameObject.Find("Sawparticles").particleSystem.renderer.sortingOrder=10;
         GameObject.Find("Starsparticles").particleSystem.renderer.sortingOrder=100;

@@ -13,9 +13,10 @@ public class RepairTests : Game
 	{
 		GameManager.Instance.check1 = true;
 		GameManager.Instance.check6 = true;
+		GameManager.Instance.check2 = true;
 		Run ("load 0", "load 2");
 		Assert.Equal (0, GameObject.Find ("Rect").GetComponent<tk2dSprite> ().color.a);
-		Assert.False (GameManager.Instance.check1 || GameManager.Instance.check6);
+		Assert.False (GameManager.Instance.check1 || GameManager.Instance.check6 || GameManager.Instance.check2);
 		Assert.Contains ("Leadbolt ad shown: leadbolt-alert", Printed);
 		Assert.True (Enabled ("Plass_Button") && Enabled ("Hammer_button"));
 		Run ("wait 0.1");
