@@ -25,6 +25,7 @@ public class CaptureScrn : MonoBehaviour
 	
 	void Start()
 	{
+		instance = this;
 				BtnHome = GameObject.Find("buttons");
 		
 	}

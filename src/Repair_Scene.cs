@@ -468,7 +468,7 @@ public class Repair_Scene : MonoBehaviour {
 	IEnumerator againmoveandrotate()
 	{
 		yield return new WaitForSeconds(2.5f);
-		iTween.RotateTo(GameObject.Find("Hammer"),iTween.Hash("z",0f,"looptype",iTween.LoopType.loop,"speed",200f,"easeType",iTween.EaseType.easeInOutQuint));
+		iTween.RotateTo(GameObject.Find("Hammer"),iTween.Hash("z",0f,"looptype",iTween.LoopType.none,"speed",200f,"easeType",iTween.EaseType.easeInOutQuint));
 		iTween.MoveTo(GameObject.Find("Hammer"),iTween.Hash("x",0.775f,"y",-0.01f,"time",0.3f,"easetype", iTween.EaseType.easeInOutQuint,"oncomplete", "RotateHammer23","oncompletetarget",gameObject));
 		
 		GameObject.Find ("HammerSound").audio.Stop ();		
@@ -483,7 +483,7 @@ public class Repair_Scene : MonoBehaviour {
 	IEnumerator againmoveandrotate1()
 	{
 		yield return new WaitForSeconds(2.5f);
-		iTween.RotateTo(GameObject.Find("Hammer"),iTween.Hash("z",0f,"looptype",iTween.LoopType.loop,"speed",200f,"easeType",iTween.EaseType.easeInOutQuint));
+		iTween.RotateTo(GameObject.Find("Hammer"),iTween.Hash("z",0f,"looptype",iTween.LoopType.none,"speed",200f,"easeType",iTween.EaseType.easeInOutQuint));
 		iTween.MoveTo(GameObject.Find("Hammer"),iTween.Hash("x",9.775f,"y",-0.01f,"time",0.3f,"easetype", iTween.EaseType.easeInOutQuint,"oncomplete", "Particlesaction","oncompletetarget",gameObject));
 		
 		GameObject.Find ("HammerSound").audio.Stop ();			
@@ -532,7 +532,7 @@ public class Repair_Scene : MonoBehaviour {
 	{
 		GameObject.Find ("arrow").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
 		iTween.Stop (GameObject.Find ("arrow"));
-		Destroy (gameObject.GetComponent<DownArrowEffect> ());
+		Destroy (GameObject.Find ("arrow").GetComponent<DownArrowEffect> ());
 		GameObject.Find ("arrow").transform.position = new Vector2 (pX, pY);
 		GameObject.Find ("arrow").AddComponent<DownArrowEffect> ();
 		GameObject.Find ("arrow").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);

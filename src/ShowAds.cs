@@ -102,6 +102,8 @@ public class ShowAds {
     {
         // Each call replaces the interstitial with a newly loaded one. Callers run this before the
         // next ShowAdmobInterstitial so a fresh ad is ready.
+        if(interstitial != null)
+            interstitial.Destroy();
         interstitial = new InterstitialAd(lcAdmobIntstl);
         interstitial.LoadAd(createAdRequest());
     }

@@ -57,5 +57,11 @@ namespace GoogleMobileAds.Api
 		{
 			Console.WriteLine ((loaded ? "AdMob interstitial shown: " : "AdMob interstitial not loaded: ") + adUnitId);
 		}
+
+		// Releases the ad; it can no longer show.
+		public void Destroy ()
+		{
+			loaded = false;
+		}
 	}
 }

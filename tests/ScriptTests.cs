@@ -113,6 +113,9 @@ public class ScriptTests : Game
 		Assert.DoesNotContain ("buttons", File.ReadAllLines (file));
 		Run ("send Camera enableButtons");
 		Assert.NotNull (GameObject.Find ("buttons"));
+		// The static accessor reaches the level's component.
+		CaptureScrn.Instance.disableButtons ();
+		Assert.Null (GameObject.Find ("buttons"));
 	}
 
 	[Fact]
