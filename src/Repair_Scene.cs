@@ -356,11 +356,11 @@ public class Repair_Scene : MonoBehaviour {
 		GameObject.Find ("Sawparticles").particleSystem.Play ();
 		iTween.ScaleTo(GameObject.Find("BackBoard123"),iTween.Hash("x",1f,"y",1f,"loopType",iTween.LoopType.none,"speed",4.5f,"easeType",iTween.EaseType.easeInOutQuint));
 
-		StartCoroutine(Stopasd());
+		StartCoroutine(StopSaw());
 	}
 
 
-	IEnumerator Stopasd()
+	IEnumerator StopSaw()
 	{
 		yield return new WaitForSeconds(2.5f);
 		GameObject.Find ("Sawparticles").particleSystem.Stop ();
