@@ -10,7 +10,7 @@ public class GameManager {
 	private static GameManager instance;
 
 	//Chosen boat: 1 is Boat1, 2 is Boat2
-	public int i_selectedMobile;
+	public int i_selectedBoat;
 
 	//Repair step flags
 	public bool check1, check2, check3, check4, check5, check6, check7;

@@ -6,7 +6,7 @@ public class Repair_Scene : MonoBehaviour {
 
 	void Start () {
 	
-		if(GameManager.Instance.i_selectedMobile ==1)
+		if(GameManager.Instance.i_selectedBoat ==1)
 		{
 			GameObject.Find("DamageBoat1").transform.localScale=new Vector3(1f,1f,1f);
 		}

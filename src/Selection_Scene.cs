@@ -66,7 +66,7 @@ public class Selection_Scene : MonoBehaviour {
 	void Boat1_BtnAction ()
 	{
 		// Values 1 and 2 map to Boat1 and Boat2.
-		GameManager.Instance.i_selectedMobile = 1;
+		GameManager.Instance.i_selectedBoat = 1;
 
 		(GameObject.Find ("Geraparticles").particleSystem).Play();
 
@@ -91,7 +91,7 @@ public class Selection_Scene : MonoBehaviour {
 	void Boat2_BtnAction ()
 	{
 
-		GameManager.Instance.i_selectedMobile = 2;
+		GameManager.Instance.i_selectedBoat = 2;
 		
 		(GameObject.Find ("Geraparticles").particleSystem).Play();
 		

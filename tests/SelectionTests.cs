@@ -36,7 +36,7 @@ public class SelectionTests : Game
 	public void ChooseBoat (int boat)
 	{
 		Run ("load 0", "load 1", "click Boat" + boat);
-		Assert.Equal (boat, GameManager.Instance.i_selectedMobile);
+		Assert.Equal (boat, GameManager.Instance.i_selectedBoat);
 		Assert.True (GameObject.Find ("Geraparticles").particleSystem.isPlaying);
 		Run ("wait 1.2");
 		Assert.Equal (1, At ("Title").localScale.x);
