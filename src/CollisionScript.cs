@@ -1,8 +1,8 @@
 using UnityEngine;
 
 public class CollisionScript : MonoBehaviour {
-	bool isGerm1Remove;
-	bool isGerm2Remove;
+	bool isScrewIn;
+	bool isScrew1In;
 
 	void Start () {
 	
@@ -20,16 +20,16 @@ public class CollisionScript : MonoBehaviour {
 		if(other.gameObject.name == "Screw")
 		{
 			iTween.Stop(GameObject.Find("Screwtightener"));
-			isGerm1Remove = true;
+			isScrewIn = true;
 
 		}
 		else if(other.gameObject.name == "Screw1")
 		{	
 
-			isGerm2Remove = true;
+			isScrew1In = true;
 		}
 
-		if(isGerm1Remove && isGerm2Remove )
+		if(isScrewIn && isScrew1In )
 		{
 			Debug.Log("finish");
 		}

@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 public class CollisionScript1 : MonoBehaviour {
-	bool isGerm3Remove;
-	bool isGerm4Remove;
+	bool isCracktubHit;
+	bool isCracktub1Hit;
 
 	void Start () {
 	
@@ -19,21 +19,21 @@ public class CollisionScript1 : MonoBehaviour {
 		{
 			GameObject.Find ("Particle2").particleSystem.Play ();
 			
-			isGerm3Remove = true;
+			isCracktubHit = true;
 			
 		}
 		else if(other.gameObject.name == "Cracktub1")
 		{	
 			GameObject.Find ("Particle1").particleSystem.Play ();
 			
-			isGerm4Remove = true;
+			isCracktub1Hit = true;
 			// Clearing check6 lets the check below start Tub1, which sets check6 true again after
 			// 2 s.
 			GameManager.Instance.check6 = false;
 
 		}
 		
-		if(isGerm3Remove && isGerm4Remove && GameManager.Instance.check6 == false)
+		if(isCracktubHit && isCracktub1Hit && GameManager.Instance.check6 == false)
 		{
 			StartCoroutine (Tub1 ());
 
